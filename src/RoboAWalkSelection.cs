@@ -1,0 +1,8 @@
+using UnityEngine;
+
+/// <summary>
+/// Has no overrides, so attaching it adds no state behaviour.
+/// </summary>
+public class RoboAWalkSelection : StateMachineBehaviour {
+
+}

@@ -1,0 +1,7 @@
+using UnityEngine;
+
+/// <summary>
+/// Has no overrides, so attaching it to a state adds no behaviour.
+/// </summary>
+public class walkfwdB : StateMachineBehaviour {
+}
