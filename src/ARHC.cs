@@ -8,6 +8,14 @@ public class ARHC : MonoBehaviour {
 		Time.timeScale = 1;
 	}
 	void OnTriggerEnter(Collider B_Col){
+		if (B_Col.tag == "BBC " && scriptManager.isA_attacking) {
+			if (scriptManager.isSuperKick) {
+				death_B ();
+			} else {
+				StopCoroutine ("SmashReceive");
+				StartCoroutine ("SmashReceive");
+			}
+		}
 	}
 	public System.Collections.IEnumerator SmashReceive(){
 

@@ -57,7 +57,7 @@ public class sliderscript : MonoBehaviour {
 
         }
 
-        A.image.sprite = LevelThumbnails[i].sprite;
+        A.image.sprite = LevelThumbnails[Mathf.Abs(i) % 10].sprite;
         B.image.sprite =  A.image.sprite;
         C.image.sprite = B.image.sprite ;
         C.transition = B.transition;
