@@ -13,7 +13,7 @@ namespace UnityEngine.Advertisements {
 		public static bool isInitialized { get; set; }
 		public static bool isShowing { get; private set; }
 		/// <summary>How many ads have been shown in this run.</summary>
-		public static int shownCount { get; set; }
+		public static int shownCount { get; private set; }
 
 		public static void Initialize (string gameId, bool testMode) { isInitialized = true; }
 		public static bool IsReady () { return isInitialized; }
