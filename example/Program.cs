@@ -7,7 +7,7 @@ SceneManager.LoadScene (0);
 Engine.Run (2);
 Say ("Main menu shown");
 Engine.Run (100);
-Say ("Entrance show: robot A " + (GameObject.FindWithTag ("A") ? "has come in" : "waits"));
+Say ("Entrance show: B walked in, robot A " + (GameObject.FindWithTag ("A") ? "shown" : "hidden"));
 
 GameObject.Find ("MainMenu").GetComponent<MainMenuManagerScript> ().SelectPlayerScene ();
 Engine.Run (2);

@@ -191,6 +191,7 @@ public class FightTests {
 		Assert.True (Fight.DefeatPanel.activeSelf);
 		Assert.True (AnimA.GetBool ("isDead_A"));
 		Assert.Equal (0f, Fight.A_Health_slider.value);
+		Assert.Equal (0f, AnimA.GetFloat ("health_A"));
 		Assert.False (Fight.Kick.gameObject.activeSelf);
 		Assert.Equal ("YouLose", Game.Get<AudioSource> ("SoundManager").clip.name);
 		Assert.Equal (0, PlayerPrefs.GetInt ("LevelCashPref"));
