@@ -39,7 +39,7 @@ namespace UnityEngine {
 				foreach (var c in coroutines.ToList ()) {
 					if (!c.done && c.owner.gameObject.activeInHierarchy && c.frame < frameCount && Time.scaled + 1e-6 >= c.resumeAt) Step (c);
 				}
-				coroutines.RemoveAll (c => c.done || c.owner.destroyed);
+				coroutines.RemoveAll (c => c.done);
 				SendAll ("LateUpdate");
 				if (pendingScene.HasValue) Load (pendingScene.Value);
 			}
@@ -97,8 +97,12 @@ namespace UnityEngine {
 		}
 
 		static void Trigger (string message, (Collider a, Collider b) p) {
-			foreach (var s in p.a.gameObject.components.OfType<MonoBehaviour> ().Where (s => s.Live).ToList ()) Send (s, message, p.b);
-			foreach (var s in p.b.gameObject.components.OfType<MonoBehaviour> ().Where (s => s.Live).ToList ()) Send (s, message, p.a);
+			Notify (p.a, message, p.b);
+			Notify (p.b, message, p.a);
+		}
+
+		static void Notify (Collider self, string message, Collider other) {
+			foreach (var s in self.gameObject.components.OfType<MonoBehaviour> ().Where (s => s.Live).ToList ()) Send (s, message, other);
 		}
 
 		// Every object of the old scene goes, then the host builds the new one.
