@@ -625,7 +625,7 @@ public class scriptManager : MonoBehaviour
 		yield return new WaitForSeconds (1f);
 		PlayLastKickSound = false;
 		yield return new WaitForSeconds (2.1f);
-		Camera.main.GetComponent<SceneOneSmoothCam>().height += 50*Time.deltaTime;
+		Camera.main.GetComponent<SceneOneSmoothCam>().height = 1;
 		Camera.main.fieldOfView = Mathf.Lerp(FOV_Target, FOV_Normal, 1f);
 		Camera.main.GetComponent<SceneOneSmoothCam>().distance = 5.68f;
 		Time.timeScale =1;
@@ -699,16 +699,16 @@ public class scriptManager : MonoBehaviour
 		if(lookatMe_B.health_B <=0 && health_A > 0 && !isWin){
 			isWin = true;
 			// Scene numbers map to per-group progress keys: scenes 3-5 store 1-3 in UOR, 6-9 store
-			// 1-4 in USWR, 10-12 store 1-3 in UMR.
+			// 1-4 in USWR, 10-12 store 1-3 in UMR; replaying a beaten level keeps the highest.
 			if(LevelManager.ActiveSceneNo >=3 && LevelManager.ActiveSceneNo <=5 ) {
-				PlayerPrefs.SetInt("UOR", (LevelManager.ActiveSceneNo - 2));
+				PlayerPrefs.SetInt("UOR", Mathf.Max(PlayerPrefs.GetInt("UOR"), LevelManager.ActiveSceneNo - 2));
 			}
 			if(LevelManager.ActiveSceneNo >=6 && LevelManager.ActiveSceneNo <=9 ) {
-				PlayerPrefs.SetInt("USWR", (LevelManager.ActiveSceneNo - 5));
+				PlayerPrefs.SetInt("USWR", Mathf.Max(PlayerPrefs.GetInt("USWR"), LevelManager.ActiveSceneNo - 5));
 				Debug.Log("USWR[] is " +PlayerPrefs.GetInt("USWR"));
 			}
 			if(LevelManager.ActiveSceneNo >=10 && LevelManager.ActiveSceneNo <=12 ) {
-				PlayerPrefs.SetInt("UMR", (LevelManager.ActiveSceneNo - 9));
+				PlayerPrefs.SetInt("UMR", Mathf.Max(PlayerPrefs.GetInt("UMR"), LevelManager.ActiveSceneNo - 9));
 				Debug.Log("UMR[] is " +PlayerPrefs.GetInt("UMR"));
 			}
 
@@ -735,15 +735,17 @@ public class scriptManager : MonoBehaviour
 		// The coin label shows total saved cash, not just this match's winnings.
 		coinsText.text = PlayerPrefs.GetInt ("LevelCashPref").ToString();
 
-		// Unlike the win branch this has no latch, so it runs every frame after A dies; everything
-		// it does is idempotent apart from ShowAd being called again.
+		// Unlike the win branch this runs every frame after A dies, so the controls stay hidden;
+		// isLose lets the ad show only on the first of those frames.
 		if(health_A <=0 && lookatMe_B.health_B > 0){
-			isLose = true;
 			health_A = 0;
 			Anim_A.SetBool ("isDead_A", true);
 			Anim_B.SetBool("isDead_A",true);
 			DefeatPanel.SetActive (true);
-			ShowAd ();
+			if(!isLose){
+				ShowAd ();
+			}
+			isLose = true;
 			PauseButton.gameObject.SetActive(false);
 			Proceed.gameObject.SetActive(false);
 			Retreat.gameObject.SetActive(false);

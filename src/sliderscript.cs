@@ -22,11 +22,11 @@ public class sliderscript : MonoBehaviour {
     public void NextDown()
     {
         i++;
-        // Indices wrap modulo 10, so the list must hold ten thumbnails; at i = 9, A, B and C show
-        // thumbnails 9, 0 and 1.
-        A.image.sprite = LevelThumbnails[i % 10].sprite;
-        B.image.sprite = LevelThumbnails[(i + 1) % 10].sprite;
-        C.image.sprite = LevelThumbnails[(i + 2) % 10].sprite;
+        // Level i starts at thumbnail i - 1, as Start shows level 1. Indices wrap modulo 10, so the
+        // list must hold ten thumbnails; at i = 10, A, B and C show thumbnails 9, 0 and 1.
+        A.image.sprite = LevelThumbnails[(i - 1) % 10].sprite;
+        B.image.sprite = LevelThumbnails[i % 10].sprite;
+        C.image.sprite = LevelThumbnails[(i + 1) % 10].sprite;
 
         // A multiple of ten is labelled level 10 rather than 0; i = 20 shows "Level#10".
         if (i % 10 == 0)
@@ -45,7 +45,11 @@ public class sliderscript : MonoBehaviour {
     public void PreviousDown()
     {
         i--;
-        // Abs keeps the label positive once i drops below zero; i = -3 shows "Level#3".
+        // Going back from level 1 wraps to level 10, so the label counts down 10, 9, 8...
+        if (i < 1)
+        {
+            i = 10;
+        }
         if(Mathf.Abs(i) % 10 == 0)
         {
             levelNo.text = "Level#" + 10;
@@ -57,9 +61,9 @@ public class sliderscript : MonoBehaviour {
 
         }
 
-        A.image.sprite = LevelThumbnails[Mathf.Abs(i) % 10].sprite;
-        B.image.sprite =  A.image.sprite;
-        C.image.sprite = B.image.sprite ;
+        A.image.sprite = LevelThumbnails[(i - 1) % 10].sprite;
+        B.image.sprite = LevelThumbnails[i % 10].sprite;
+        C.image.sprite = LevelThumbnails[(i + 1) % 10].sprite;
         C.transition = B.transition;
     }
     // Update is called once per frame

@@ -1,5 +1,6 @@
 using System.Linq;
 using UnityEngine;
+using UnityEngine.Advertisements;
 using UnityEngine.UI;
 using Xunit;
 
@@ -163,7 +164,7 @@ public class FightTests {
 
 	[Fact]
 	public void TheFinishingSuperKickWinsTheMatchAndPaysOnce () {
-		Game.Load (3);
+		Game.Load (3, ("UOR", 2));
 		var fight = Fight;
 		scriptManager.health_A = 75;
 		lookatMe_B.health_B = 15;
@@ -174,7 +175,8 @@ public class FightTests {
 		Assert.True (fight.WinPanel.activeSelf);
 		Assert.Equal (0f, fight.B_Health_slider.value);
 		Assert.False (fight.PauseButton.gameObject.activeSelf);
-		Assert.Equal (1, PlayerPrefs.GetInt ("UOR"));
+		// Replaying a beaten level keeps the progress.
+		Assert.Equal (2, PlayerPrefs.GetInt ("UOR"));
 		// 75% of A's health, times 1000, times the level less 2.
 		Assert.Equal (750, PlayerPrefs.GetInt ("LevelCashPref"));
 		Assert.Equal ("YouWin", Game.Get<AudioSource> ("SoundManager").clip.name);
@@ -186,8 +188,12 @@ public class FightTests {
 	[Fact]
 	public void AtZeroHealthAIsDefeated () {
 		Game.Load (3);
+		Advertisement.Initialize ("test", true);
+		int ads = Advertisement.shownCount;
 		scriptManager.health_A = 3;
 		PunchA ();
+		Engine.Run (5);
+		Assert.Equal (ads + 1, Advertisement.shownCount);
 		Assert.True (Fight.DefeatPanel.activeSelf);
 		Assert.True (AnimA.GetBool ("isDead_A"));
 		Assert.Equal (0f, Fight.A_Health_slider.value);

@@ -119,13 +119,15 @@ public class SelectionTests {
 		Assert.Same (Thumbnail (2), slider.C.image.sprite);
 		slider.NextDown ();
 		Assert.Equal ("Level#2", slider.levelNo.text);
-		Assert.Same (Thumbnail (4), slider.C.image.sprite);
+		Assert.Same (Thumbnail (1), slider.A.image.sprite);
+		Assert.Same (Thumbnail (3), slider.C.image.sprite);
 		for (int i = 0; i < 3; i++) {
 			slider.PreviousDown ();
 		}
-		Assert.Equal ("Level#1", slider.levelNo.text);
-		Assert.Same (Thumbnail (1), slider.A.image.sprite);
-		Assert.Same (Thumbnail (1), slider.C.image.sprite);
+		Assert.Equal ("Level#9", slider.levelNo.text);
+		Assert.Same (Thumbnail (8), slider.A.image.sprite);
+		Assert.Same (Thumbnail (9), slider.B.image.sprite);
+		Assert.Same (Thumbnail (0), slider.C.image.sprite);
 	}
 
 	[Fact]
@@ -136,7 +138,7 @@ public class SelectionTests {
 			slider.NextDown ();
 		}
 		Assert.Equal ("Level#10", slider.levelNo.text);
-		Assert.Same (slider.LevelThumbnails[0].sprite, slider.A.image.sprite);
-		Assert.Same (slider.LevelThumbnails[2].sprite, slider.C.image.sprite);
+		Assert.Same (slider.LevelThumbnails[9].sprite, slider.A.image.sprite);
+		Assert.Same (slider.LevelThumbnails[1].sprite, slider.C.image.sprite);
 	}
 }

@@ -86,6 +86,7 @@ namespace UnityEngine {
 		public static float Lerp (float a, float b, float t) { return a + (b - a) * Clamp (t, 0f, 1f); }
 		public static int Abs (int v) { return System.Math.Abs (v); }
 		public static float Abs (float v) { return System.Math.Abs (v); }
+		public static int Max (int a, int b) { return System.Math.Max (a, b); }
 	}
 
 	public static class Random {
