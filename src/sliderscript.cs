@@ -50,14 +50,14 @@ public class sliderscript : MonoBehaviour {
         {
             i = 10;
         }
-        if(Mathf.Abs(i) % 10 == 0)
+        if(i % 10 == 0)
         {
             levelNo.text = "Level#" + 10;
 
         }
         else
         {
-            levelNo.text = "Level#" + (Mathf.Abs(i) % 10).ToString();
+            levelNo.text = "Level#" + (i % 10).ToString();
 
         }
 

@@ -84,8 +84,6 @@ namespace UnityEngine {
 		public static float Clamp (float v, float min, float max) { return v < min ? min : v > max ? max : v; }
 		public static int RoundToInt (float f) { return (int)System.Math.Round (f); }
 		public static float Lerp (float a, float b, float t) { return a + (b - a) * Clamp (t, 0f, 1f); }
-		public static int Abs (int v) { return System.Math.Abs (v); }
-		public static float Abs (float v) { return System.Math.Abs (v); }
 		public static int Max (int a, int b) { return System.Math.Max (a, b); }
 	}
 
