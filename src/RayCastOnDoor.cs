@@ -92,16 +92,16 @@ public class RayCastOnDoor : MonoBehaviour {
 	
 	}
 	void Update(){
-		RaycastHit hiit;
+		RaycastHit hit;
 
 		// Casts from this object toward world -Z.
 		Ray ray = new Ray (transform.position, Vector3.back);
 
-		if (Physics.Raycast (ray, out hiit, dis)) {
+		if (Physics.Raycast (ray, out hit, dis)) {
 			
 
-			if(hiit.collider.tag =="B" || hiit.collider.tag =="C" || hiit.collider.tag =="D"){
-				Debug.Log ( hiit.collider.tag);
+			if(hit.collider.tag =="B" || hit.collider.tag =="C" || hit.collider.tag =="D"){
+				Debug.Log ( hit.collider.tag);
 				// The door slides right 1.3 units per second while a B, C or D robot is in the
 				// ray.
 				Door.transform.Translate (Vector3.right * Time.deltaTime *1.3f);

@@ -6,11 +6,11 @@ public class ShowSliderValue : MonoBehaviour
 {
     public void UpdateLabel(float value)
     {
-        Text textComponenet = GetComponent<Text>();
-        if (textComponenet != null)
+        Text textComponent = GetComponent<Text>();
+        if (textComponent != null)
         {
             // A slider value of 0.456 shows as "46%"; the value is treated as a 0..1 fraction.
-            textComponenet.text = Mathf.RoundToInt(value * 100f) + "%";
+            textComponent.text = Mathf.RoundToInt(value * 100f) + "%";
         }
     }
 }
