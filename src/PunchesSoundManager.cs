@@ -3,7 +3,7 @@ using UnityEngine;
 public class PunchesSoundManager : MonoBehaviour {
 	
 	private AudioSource MySoundPlayer;
-	private AudioSource Sen;
+	private AudioSource LastKickPlayer;
 	
 	//player_A
 	private AudioClip SinglePunchClip;
@@ -25,9 +25,9 @@ public class PunchesSoundManager : MonoBehaviour {
 	
 	// Use this for initialization
 	void Awake () {
-		// Found by name in Awake, so Sen is set before Start and Update use it; a missing object
-		// throws here.
-		Sen = GameObject.Find("LastKickAudioSource").GetComponent<AudioSource>();
+		// Found by name in Awake, so LastKickPlayer is set before Start and Update use it; a missing
+		// object throws here.
+		LastKickPlayer = GameObject.Find("LastKickAudioSource").GetComponent<AudioSource>();
 	}
 	void Start () {
 
@@ -58,9 +58,9 @@ public class PunchesSoundManager : MonoBehaviour {
 
 
 
-		// Sen is shared by Robot A's last kick and every Robot B sound.
-		Sen.playOnAwake = false;
-		Sen.loop = false;
+		// LastKickPlayer is shared by Robot A's last kick and every Robot B sound.
+		LastKickPlayer.playOnAwake = false;
+		LastKickPlayer.loop = false;
 
 		MySoundPlayer.playOnAwake = false;
 		MySoundPlayer.loop = false;
@@ -73,11 +73,11 @@ public class PunchesSoundManager : MonoBehaviour {
 
 		//Robot_A
 
-		if (scriptManager.PlayLastKickSound && Sen.isPlaying != LastKickClip) 
+		if (scriptManager.PlayLastKickSound && LastKickPlayer.isPlaying != LastKickClip) 
 		{
-			Sen.loop = false;
-			// PlayOneShot layers over Sen's current sound without replacing Sen.clip.
-			Sen.PlayOneShot(LastKickClip);
+			LastKickPlayer.loop = false;
+			// PlayOneShot layers over LastKickPlayer's current sound without replacing its clip.
+			LastKickPlayer.PlayOneShot(LastKickClip);
 
 		}
 		else if (scriptManager.PlayPunchSound)
@@ -130,24 +130,24 @@ public class PunchesSoundManager : MonoBehaviour {
 		
 		/*----------------robot_B-------------------*/
 		
-		if (scriptManager.PlayPunchSound_B  && Sen.isPlaying!=PunchClip_B) {
+		if (scriptManager.PlayPunchSound_B  && LastKickPlayer.isPlaying!=PunchClip_B) {
 			// Robot B's chain runs separately from Robot A's, so both can start sounds in one
 			// frame.
-			Sen.clip = PunchClip_B;
-			Sen.volume = 1f;
-			Sen.PlayDelayed(0.3f);
-		} else if (scriptManager.PlayInvertedKickSound_B && Sen.isPlaying!=InvertedClip_B) {
-			Sen.clip = InvertedClip_B;
-			Sen.volume = 1f;
-			Sen.Play();
-		}else if(scriptManager.PlayLegSweepSound_B && Sen.isPlaying!=LegSweepClip_B){
-			Sen.clip = LegSweepClip_B;
-			Sen.volume = 1f;
-			Sen.Play();
-		}else if (scriptManager.PlayFaceKickSound_B && Sen.isPlaying!=FaceKickClip_B){
-			Sen.clip=FaceKickClip_B;
-			Sen.volume=1f;
-			Sen.Play();
+			LastKickPlayer.clip = PunchClip_B;
+			LastKickPlayer.volume = 1f;
+			LastKickPlayer.PlayDelayed(0.3f);
+		} else if (scriptManager.PlayInvertedKickSound_B && LastKickPlayer.isPlaying!=InvertedClip_B) {
+			LastKickPlayer.clip = InvertedClip_B;
+			LastKickPlayer.volume = 1f;
+			LastKickPlayer.Play();
+		}else if(scriptManager.PlayLegSweepSound_B && LastKickPlayer.isPlaying!=LegSweepClip_B){
+			LastKickPlayer.clip = LegSweepClip_B;
+			LastKickPlayer.volume = 1f;
+			LastKickPlayer.Play();
+		}else if (scriptManager.PlayFaceKickSound_B && LastKickPlayer.isPlaying!=FaceKickClip_B){
+			LastKickPlayer.clip=FaceKickClip_B;
+			LastKickPlayer.volume=1f;
+			LastKickPlayer.Play();
 		}
 
 	}
