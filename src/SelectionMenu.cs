@@ -114,9 +114,9 @@ public class SelectionMenu : MonoBehaviour {
     /// Shows only the opponent at the given index and sets navigation for the ends: no Back at 0,
     /// no Next at 2. With an empty OppRobo only oppBackBtn changes.
     /// </summary>
-    public void ActivateOppRobot(int RoboNoo)
+    public void ActivateOppRobot(int index)
     {
-        if (RoboNoo == 0)
+        if (index == 0)
         {
             // Returning to player selection is offered only on the first opponent.
             oppBackBtn.gameObject.SetActive(true);
@@ -127,7 +127,7 @@ public class SelectionMenu : MonoBehaviour {
         }
         for (int i = 0; i < OppRobo.Length; i++)
         {   
-            if (i == RoboNoo)
+            if (i == index)
             {
                 OppRobo[i].SetActive(true);
             }
@@ -135,18 +135,18 @@ public class SelectionMenu : MonoBehaviour {
             {
                 OppRobo[i].SetActive(false);
             }
-            if (RoboNoo == 0)
+            if (index == 0)
             {
                 Backbtn.SetActive(false);
                 Nextbtn.SetActive(true);
             }
-            else if (RoboNoo == 1)
+            else if (index == 1)
             {
                 SpecParentPenal.SetActive(true);
                 Nextbtn.SetActive(true);
                 Backbtn.SetActive(true);
             }
-            else if (RoboNoo == 2)
+            else if (index == 2)
             {
                 SpecParentPenal.SetActive(true);
                 Nextbtn.SetActive(false);
@@ -342,12 +342,12 @@ public class SelectionMenu : MonoBehaviour {
     }
 
 
-    IEnumerator lockedBoxerCR(Text texxt)
+    IEnumerator lockedBoxerCR(Text statusText)
     {
         // Shows the low-cash message for one second, then restores the locked status text.
-        texxt.text = "YOU'RE LOW ON CASH";
+        statusText.text = "YOU'RE LOW ON CASH";
         yield return new WaitForSeconds(1f);
-        texxt.text = "STATUS : LOCKED";
+        statusText.text = "STATUS : LOCKED";
         yield return null;
 
     }

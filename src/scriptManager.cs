@@ -439,9 +439,9 @@ public class scriptManager : MonoBehaviour
 		R_Punch_A.gameObject.SetActive (true);
 		Kick.gameObject.SetActive (true);
 	}
-	public void OpenCarURL(string URLL)
+	public void OpenCarURL(string url)
 	{
-		Application.OpenURL(URLL);
+		Application.OpenURL(url);
 	}
 	public void RingTheBell(){
 		Bell = true;
@@ -1106,21 +1106,21 @@ public class scriptManager : MonoBehaviour
 	/// On scenes 10 and later the face kick flag is held 0.6 s instead of 1.3 s.
 	/// </summary>
 	IEnumerator Kick_BB(){
-        float waittt = 0f;
+        float wait = 0f;
         if(LevelManager.ActiveSceneNo < 10)
         {
-            waittt = 1.3f;
+            wait = 1.3f;
         }else if(LevelManager.ActiveSceneNo >= 10)
         {
-            waittt = 0.6f;
+            wait = 0.6f;
         }
-        Debug.Log(" waittt is "+waittt);
+        Debug.Log(" wait is "+wait);
         PlayFaceKickSound_B = true;
 
         Anim_B.SetBool("Kick_B",true);
 		
 
-		yield return new WaitForSeconds(waittt);
+		yield return new WaitForSeconds(wait);
 		Anim_B.SetBool("Kick_B",false);
 		PlayFaceKickSound_B = false;
 		yield return null;
